@@ -1,0 +1,49 @@
+using UnityEngine;
+using System.Collections;
+
+public class TargetScript : MonoBehaviour {
+
+	/// <summary>
+	/// This is shared by all instances and becomes true on the first catch. Nothing here sets it
+	/// back.
+	/// </summary>
+	public static bool CaughtEnemy;
+	public GameObject TargetRagdoll;
+	public GameObject RAINAIOwn;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	
+	}
+	
+	/// <summary>
+	/// Only objects tagged Enemy react, and only to a collider tagged Player.
+	/// </summary>
+	void OnTriggerEnter(Collider mycollider)
+	{
+		if(this.gameObject.tag == "Enemy" && mycollider.gameObject.tag == "Player")
+		{
+			RAINAIOwn.SetActive(false);
+			// The 1 s delay must outlast the 0.5 s coroutine, because destroying this object stops
+			// its coroutines before the ragdoll spawns.
+			Destroy(gameObject,1f);
+			StartCoroutine(WaitForInstainateTargetRagdoll());
+			CaughtEnemy = true;
+			// This needs an object named NGUICamera that carries GamePlay.
+			GameObject.Find("NGUICamera").GetComponent<GamePlay>().EnemyDeadDecrement();
+			Debug.Log(" Enemy Caught");
+		}
+	}
+	
+	IEnumerator WaitForInstainateTargetRagdoll()
+	{
+		yield return new WaitForSeconds(0.5f);
+		GameObject rag =  Instantiate (TargetRagdoll, transform.position, transform.rotation) as GameObject;
+		Destroy(rag, 5.0f);
+	}
+}
