@@ -148,9 +148,9 @@ public class GamePlay : MonoBehaviour {
             LionforchangeTexture.mainTexture = Liontextures[0];
         }
 
-        // Skin values 4, 5 and 6 turn on the lioness model and use texture slots 1, 2 and 3.
+        // Skin values 1, 2 and 3 turn on the lioness model and use texture slots 1, 2 and 3.
         // Liontextures must hold at least four entries.
-        if (MainMenu.selectLiontexture == 4)
+        if (MainMenu.selectLiontexture == 1)
         {
             ChildLion.SetActive(false);
             ChildLioness.SetActive(true);
@@ -158,7 +158,7 @@ public class GamePlay : MonoBehaviour {
             LionforchangeTexture.mainTexture = Liontextures[1];
         }
 
-        if (MainMenu.selectLiontexture == 5)
+        if (MainMenu.selectLiontexture == 2)
         {
             ChildLion.SetActive(false);
             ChildLioness.SetActive(true);
@@ -166,7 +166,7 @@ public class GamePlay : MonoBehaviour {
             LionforchangeTexture.mainTexture = Liontextures[2];
         }
 
-        if (MainMenu.selectLiontexture == 6)
+        if (MainMenu.selectLiontexture == 3)
         {
             ChildLion.SetActive(false);
             ChildLioness.SetActive(true);
@@ -446,8 +446,7 @@ public class GamePlay : MonoBehaviour {
 
 
 
-        // These blocks run only for skin value 1. Start sets up textures only for the values 0, 4,
-        // 5 and 6, so with skin 1 the texture and child objects stay as they are in the scene.
+        // These blocks run only for skin value 1, which keeps its own run of keys, 13 to 24.
         if (Application.loadedLevel == 1)
         {
             if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
@@ -851,9 +850,7 @@ public class GamePlay : MonoBehaviour {
         }
 
 
-        // These blocks run only for skin value 3, which keeps its own run of keys, 37 to 48. Skin
-        // values 4–6, chosen in Start, match none of these blocks, so no progress key is written
-        // for them.
+        // These blocks run only for skin value 3, which keeps its own run of keys, 37 to 48.
         if (Application.loadedLevel == 1)
         {
             if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)

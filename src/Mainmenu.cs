@@ -537,10 +537,6 @@ public void Icon6(){
 		GameObject.Find("LoadingPanel").GetComponent<UIPanel>().alpha=0;
 		GameObject.Find("CommingSoonPanel").GetComponent<UIPanel>().alpha=0;
 		
-		// The tween runs forward here even though the main menu stays hidden, so the button is out
-		// of its reversed position while character selection shows.
-		PlayButton.GetComponent<TweenPosition>().PlayForward();
-		
 	}
 
 

@@ -18,7 +18,7 @@ public class RandomTargetSelectionAnimal : MonoBehaviour {
 	}
 		void Start()
 	{
-		// Waypoints are read here and not in Awake, since Refrences.Awake fills RunningPoints and
+		// Waypoints are read here and not in Awake, since Refrences.Awake fills AnimalRunningPoints and
 		// may run after this Awake.
 		GenerateRandomNumber();
 	}
@@ -47,7 +47,7 @@ public class RandomTargetSelectionAnimal : MonoBehaviour {
 	{
 		// Within 5 units counts as arrived, and a new random waypoint is chosen, which may be the
 		// same one.
-		if (Vector3.Distance(this.transform.position,Data.RunningPoints[RandomNumber].transform.position)<5.0f)
+		if (Vector3.Distance(this.transform.position,Data.AnimalRunningPoints[RandomNumber].transform.position)<5.0f)
 		{
 			GenerateRandomNumber();
 		}
@@ -55,11 +55,11 @@ public class RandomTargetSelectionAnimal : MonoBehaviour {
 
 	public void GenerateRandomNumber()
 	{
-	 RandomNumber= Random.Range(0,Data.RunningPoints.Length);
+	 RandomNumber= Random.Range(0,Data.AnimalRunningPoints.Length);
 
 	 if(ai)
 	  {
-		 ai.AI.WorkingMemory.SetItem<GameObject>("TargetRun",Data.RunningPoints[RandomNumber]);
+		 ai.AI.WorkingMemory.SetItem<GameObject>("TargetRun",Data.AnimalRunningPoints[RandomNumber]);
 	  }
 	}
 
