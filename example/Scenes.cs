@@ -34,6 +34,7 @@ public static class Scenes {
 		menu.levels13 = Objects("Level13Marker", 4);
 
 		SmoothFollowLionCam preview = Add<SmoothFollowLionCam>("SelectionCamera");
+		preview.transform.position = new Vector3(0, 2, -5);
 		preview.selectAnimal = Objects("Cat", 4);
 		for (int i = 0; i < 4; i++) {
 			preview.selectAnimal[i].transform.position = new Vector3(20 * i, 0, 0);

@@ -50,9 +50,10 @@ namespace UnityEngine
 			return new Quaternion(Num.Quaternion.CreateFromAxisAngle(Num.Vector3.Normalize(axis.N), angle * (float)System.Math.PI / 180));
 		}
 
-		/// <summary>+Z goes to forward, +X to Cross(up, forward).</summary>
+		/// <summary>+Z goes to forward, +X to Cross(up, forward); identity for a zero forward.</summary>
 		public static Quaternion LookRotation (Vector3 forward, Vector3 up)
 		{
+			if (forward.N == Num.Vector3.Zero) return identity;
 			Num.Vector3 f = Num.Vector3.Normalize(forward.N);
 			Num.Vector3 r = Num.Vector3.Normalize(Num.Vector3.Cross(up.N, f));
 			Num.Vector3 u = Num.Vector3.Cross(f, r);
