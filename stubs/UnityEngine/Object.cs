@@ -28,9 +28,8 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T> () where T : Component
 		{
-			foreach (GameObject go in Engine.Objects)
-				if (go.activeInHierarchy && go.GetComponent<T>() != null) return go.GetComponent<T>();
-			return null;
+			GameObject found = Engine.Objects.Find(go => go.activeInHierarchy && go.GetComponent<T>() != null);
+			return found == null ? null : found.GetComponent<T>();
 		}
 	}
 
