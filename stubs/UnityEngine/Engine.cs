@@ -54,12 +54,12 @@ namespace UnityEngine
 			foreach (Routine r in routines.ToArray())
 			{
 				if (r.owner.destroyed || !r.owner.gameObject.activeInHierarchy) routines.Remove(r);
-				else if (r.frame <= frame && r.at <= time + 1e-6 && !Step(r)) routines.Remove(r);
+				else if (r.frame <= frame && Due(r.at) && !Step(r)) routines.Remove(r);
 			}
 			foreach (MonoBehaviour b in Behaviours())
 				if (Live(b) && b.started) Message(b, "LateUpdate");
 			foreach (var d in destroys.ToArray())
-				if (d.at <= time + 1e-6) { destroys.Remove(d); DestroyNow(d.obj); }
+				if (Due(d.at)) { destroys.Remove(d); DestroyNow(d.obj); }
 			if (pendingLevel >= 0) Load(pendingLevel);
 		}
 
@@ -163,6 +163,9 @@ namespace UnityEngine
 					if (c is MonoBehaviour b) all.Add(b);
 			return all;
 		}
+
+		/// <summary>Scaled time has reached the moment, allowing for the frames' rounding.</summary>
+		static bool Due (double at) { return at <= time + 1e-6; }
 
 		static bool Live (MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
 
