@@ -102,7 +102,7 @@ public static class Host {
 	}
 
 	static void Show () {
-		Console.WriteLine("level " + Application.loadedLevel + " timeScale " + Time.timeScale);
+		Console.WriteLine("level " + Application.loadedLevel + " timeScale " + Time.timeScale + " language " + Localization.language);
 		foreach (Material material in Scenes.materials)
 			Console.WriteLine("material " + material.name + ": " + (material.mainTexture ? material.mainTexture.name : "none"));
 		foreach (GameObject go in Engine.Objects) {
@@ -133,6 +133,12 @@ public static class Host {
 			return text + " controller " + (animator.runtimeAnimatorController ? animator.runtimeAnimatorController.name : "none");
 		case ETCJoystick joystick:
 			return text + " axisX " + joystick.axisX.enable + " " + joystick.axisX.speed + " axisY " + joystick.axisY.enable + " " + joystick.axisY.speed;
+		case UIPopupList list:
+			return text + " items " + string.Join(",", list.items) + " value " + list.value;
+		case RandomTargetSelection human:
+			return text + " DontRunChildTrigger " + human.DontRunChildTrigger;
+		case RandomTargetSelectionAnimal animal:
+			return text + " DontRunChildTrigger " + animal.DontRunChildTrigger;
 		case AIRig rig:
 			GameObject target = rig.AI.WorkingMemory.GetItem<GameObject>("TargetRun");
 			return text + " TargetRun " + (target ? target.name : "none") + " run " + rig.AI.WorkingMemory.GetItem<bool>("run");

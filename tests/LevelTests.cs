@@ -40,18 +40,16 @@ public class LevelTests : SceneTest {
 
 	[Fact]
 	public void LevelStartSetsUpTheHunt () {
-		Engine.Load(5);
-		Obj("MiniMap").SetActive(false);
-		Run("wait " + Host.FrameTime);
+		LoadLevel(5);
 		Assert.Equal("4", Get<UILabel>("EnemiesLabel").text);
 		Assert.Contains("4 Humans", Get<UILabel>("HintLabel").text);
-		Assert.Equal(1, Fill, 3);
+		Assert.Equal(10, GamePlay.palyerhealth);
 		AssertOnlyPanel("GamePlayPanel", LevelPanels);
-		Assert.Equal(1, Get<UIPanel>("CloudeHintPanel").alpha);
 		Assert.Contains("Chartboost cacheInterstitial Default", Output);
 		Assert.Contains("Chartboost cacheRewardedVideo Default", Output);
-		Assert.True(Obj("MiniMap").activeSelf);
-		Run("wait 4");
+		Run("wait 1");
+		Assert.Equal(1, Get<UIPanel>("CloudeHintPanel").alpha);
+		Run("wait 3.1");
 		Assert.Equal(0, Get<UIPanel>("CloudeHintPanel").alpha);
 	}
 
@@ -81,7 +79,7 @@ public class LevelTests : SceneTest {
 	public void HealthDrainsAndFeedingRefillsTheBar () {
 		LoadLevel(12);
 		Run("wait 2");
-		Assert.Equal((10 - 0.05 * 61 / 30) / 10, Fill, tolerance: 0.0001);
+		Assert.Equal((10 - 0.05 * 60 / 30) / 10, Fill, tolerance: 0.0001);
 		GamePlay.palyerhealth = 7;
 		Run("touch Lion Target1", "wait 0.5");
 		Assert.Equal((7 + 15 * (0.1 - 0.55 / 30)) / 10, Fill, tolerance: 0.001);

@@ -35,10 +35,10 @@ public abstract class SceneTest : IDisposable {
 	/// <summary>What the scripts and the host printed so far.</summary>
 	protected string Output { get { return output.ToString(); } }
 
-	/// <summary>Loads the scene as the engine does and runs its first frame.</summary>
+	/// <summary>Loads the scene as the engine does; the next command comes before any frame, as
+	/// the host's first command does.</summary>
 	protected static void Load (int index) {
 		Engine.Load(index);
-		Run("wait " + Host.FrameTime);
 	}
 
 	protected static void Run (params string[] lines) {

@@ -1,6 +1,6 @@
-// Plain stand-in for the Unity engine's runtime: scenes by build index, the frame (Start, Update,
-// coroutines, LateUpdate, delayed Destroy, a pending LoadLevel), messages found by name, Time and
-// Application. The host registers the scene builders and runs the frames.
+// Plain stand-in for the Unity engine's runtime: scenes by build index (Awake, then Start, at load),
+// the frame (Start, Update, coroutines, LateUpdate, delayed Destroy, a pending LoadLevel), messages
+// found by name, Time and Application. The host registers the scene builders and runs the frames.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -39,6 +39,7 @@ namespace UnityEngine
 			List<Component> built = made;
 			made = null;
 			foreach (Component c in built) Message(c, "Awake");
+			StartNew();
 		}
 
 		/// <summary>One frame of the given length in seconds, scaled by Time.timeScale.</summary>
@@ -47,8 +48,7 @@ namespace UnityEngine
 			frame++;
 			Time.deltaTime = seconds * Time.timeScale;
 			time += Time.deltaTime;
-			foreach (MonoBehaviour b in Behaviours())
-				if (Live(b) && !b.started) { b.started = true; Message(b, "Start"); }
+			StartNew();
 			foreach (MonoBehaviour b in Behaviours())
 				if (Live(b) && b.started) Message(b, "Update");
 			foreach (Routine r in routines.ToArray())
@@ -153,6 +153,13 @@ namespace UnityEngine
 		{
 			go.destroyed = true;
 			foreach (Component c in go.components) c.destroyed = true;
+		}
+
+		/// <summary>Start on each live behaviour not yet started.</summary>
+		static void StartNew ()
+		{
+			foreach (MonoBehaviour b in Behaviours())
+				if (Live(b) && !b.started) { b.started = true; Message(b, "Start"); }
 		}
 
 		static List<MonoBehaviour> Behaviours ()
