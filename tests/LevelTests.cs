@@ -13,7 +13,7 @@ public class LevelTests : SceneTest {
 
 	static void LoadLevel (int level, int character = 0) {
 		MainMenu.selectLiontexture = character;
-		Load(level);
+		Engine.Load(level);
 	}
 
 	static void CatchAll () {
@@ -190,7 +190,7 @@ public class LevelTests : SceneTest {
 				LoadLevel(level, character);
 				CatchAll();
 				Run("wait " + Host.FrameTime);
-				Load(0);
+				Engine.Load(0);
 				for (int marker = 1; marker <= 48; marker++)
 					Assert.True(Obj("LevelMarker" + marker).activeSelf == (marker != 12 * character + level), "marker " + marker);
 				for (int k = 1; k <= 4; k++)

@@ -16,7 +16,7 @@ public class MenuTests : SceneTest {
 		PlayerPrefs.SetInt("PPOne", 1);
 		PlayerPrefs.SetInt("PPTwelve", 12);
 		PlayerPrefs.SetInt("PPFortyEight", 48);
-		Load(0);
+		Engine.Load(0);
 		AssertOnlyPanel("MainMenuPanel", MenuPanels);
 		Assert.True(Get<TweenPosition>("PlayButton").forward);
 		Assert.Contains("Chartboost cacheInterstitial Default", Output);
@@ -35,7 +35,7 @@ public class MenuTests : SceneTest {
 		PlayerPrefs.SetInt("PPNinteen", 19);
 		PlayerPrefs.SetInt("PPThirteen", 13);
 		PlayerPrefs.SetInt("PPThirtyFive", 35);
-		Load(0);
+		Engine.Load(0);
 		Assert.True(Shown("LevelMarker5"));
 		Assert.False(Shown("LevelMarker19") || Shown("LevelMarker13") || Shown("LevelMarker35"));
 		for (int k = 1; k <= 4; k++)
@@ -44,7 +44,7 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void PlayOpensCharacterSelectionAndBackReturns () {
-		Load(0);
+		Engine.Load(0);
 		Run("send MainMenu Play");
 		AssertOnlyPanel("LineSelectionPanel", MenuPanels);
 		Assert.False(Get<TweenPosition>("PlayButton").forward);
@@ -60,7 +60,7 @@ public class MenuTests : SceneTest {
 	[InlineData("Lion4SelectButton", 3, "LevelSelectionPanelMOde4")]
 	public void CharacterButtonStoresTheCharacterAndOpensItsMode (string button, int character, string panel) {
 		MainMenu.selectLiontexture = -1;
-		Load(0);
+		Engine.Load(0);
 		Run("send MainMenu Play", "send MainMenu " + button);
 		Assert.Equal(character, MainMenu.selectLiontexture);
 		AssertOnlyPanel(panel, MenuPanels);
@@ -68,7 +68,7 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void LevelSelectionBackKeepsThePlayButtonReversed () {
-		Load(0);
+		Engine.Load(0);
 		Run("send MainMenu Play", "send MainMenu Lion3SelectButton", "send MainMenu LevelSelectionBackButton", "wait 1");
 		AssertOnlyPanel("LineSelectionPanel", MenuPanels);
 		Assert.False(Get<TweenPosition>("PlayButton").forward);
@@ -78,7 +78,7 @@ public class MenuTests : SceneTest {
 	[Fact]
 	public void LevelButtonShowsLoadingThenLoadsItsScene () {
 		for (int level = 1; level <= 12; level++) {
-			Load(0);
+			Engine.Load(0);
 			Run("send MainMenu Level" + level);
 			AssertOnlyPanel("LoadingPanel", MenuPanels);
 			Assert.Equal(0, Application.loadedLevel);
@@ -90,7 +90,7 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void ComingSoonAndBack () {
-		Load(0);
+		Engine.Load(0);
 		Run("send MainMenu Play", "send MainMenu Level13Button");
 		AssertOnlyPanel("CommingSoonPanel", MenuPanels);
 		Assert.DoesNotContain("admob", Output);
@@ -102,7 +102,7 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void MenuLinksOpenTheirAddresses () {
-		Load(0);
+		Engine.Load(0);
 		AssertOpensAddresses("MainMenu", "Rate", "More", "Facebook", "Twiter", "Icon1", "Icon2", "Icon3", "Icon4", "Icon5", "Icon6");
 	}
 
@@ -119,7 +119,7 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void PreviewArrowShowsTheNextCatAndTheCameraFollowsIt () {
-		Load(0);
+		Engine.Load(0);
 		Run("send SelectionCamera RightArrow", "wait 10");
 		AssertPreview(2, "ANBESSA", "60km/h", "Body2", "Hair1", true);
 		Transform cat = Obj("Cat2").transform, camera = Obj("SelectionCamera").transform;
@@ -131,7 +131,7 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void PreviewArrowsWrapBothWays () {
-		Load(0);
+		Engine.Load(0);
 		Run("send SelectionCamera LeftArrow", "wait 0.1");
 		AssertPreview(4, "ARTACHSHASHTA", "80km/h", "Body4", "Hair1", false);
 		Run("send SelectionCamera LeftArrow", "wait 0.1");
@@ -148,7 +148,7 @@ public class MenuTests : SceneTest {
 		File.WriteAllText(Path.Combine(dir, "Resources", "Localization.txt"), "KEY,English,Deutsch\nHello,Hello,Hallo\n");
 		try {
 			Directory.SetCurrentDirectory(dir);
-			Load(0);
+			Engine.Load(0);
 			UIPopupList list = Get<UIPopupList>("LanguagePopup");
 			Assert.Equal(new[] { "English", "Deutsch" }, list.items);
 			Assert.Equal("English", list.value);
@@ -164,7 +164,7 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void ActivateButtonSetsItsTargetAndWithoutOneDoesNothing () {
-		Load(0);
+		Engine.Load(0);
 		Run("send ActivateButton OnClick");
 		Assert.True(Shown("ActivateTarget"));
 		Get<UIButtonActivate>("ActivateButton").target = null;
@@ -174,7 +174,7 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void DemoCameraOrbitsUntilToggled () {
-		Load(0);
+		Engine.Load(0);
 		Transform camera = Obj("Main Camera").transform;
 		Vector3 start = camera.position;
 		Run("wait 1");
@@ -192,7 +192,7 @@ public class MenuTests : SceneTest {
 
 	[Fact]
 	public void UnknownMethodOrObjectPrintsOneErrorLine () {
-		Load(0);
+		Engine.Load(0);
 		Run("send MainMenu Nothing");
 		Run("send Nobody Play");
 		Assert.Equal(2, Output.Split("error:").Length - 1);

@@ -9,7 +9,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>Each test starts from cleared prefs and the example's own scenes, and acts through the
-/// host's commands.</summary>
+/// host's commands; its first command comes straight after Engine.Load, before any frame, as the
+/// host's does.</summary>
 public abstract class SceneTest : IDisposable {
 
 	protected static readonly string[] MenuPanels = { "MainMenuPanel", "LineSelectionPanel", "LevelSelectionPanelMOde1", "LevelSelectionPanelMode2",
@@ -34,12 +35,6 @@ public abstract class SceneTest : IDisposable {
 
 	/// <summary>What the scripts and the host printed so far.</summary>
 	protected string Output { get { return output.ToString(); } }
-
-	/// <summary>Loads the scene as the engine does; the next command comes before any frame, as
-	/// the host's first command does.</summary>
-	protected static void Load (int index) {
-		Engine.Load(index);
-	}
 
 	protected static void Run (params string[] lines) {
 		foreach (string line in lines)
