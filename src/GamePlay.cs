@@ -130,7 +130,8 @@ public class GamePlay : MonoBehaviour {
         Time.timeScale = 1;
 
         // Set to 1 so the death animation in CamerarotateFunction can play once in this level. It
-        // is changed to 2 after it plays.
+        // is changed to 2 after it plays, and the win and loss checks in Update run only while it
+        // is 1, so a level ends once.
         Dianimationplayonce = 1;
 
         KGFMAPSystemOBJ.SetActive(true);
@@ -216,17 +217,16 @@ public class GamePlay : MonoBehaviour {
         // of 0.75.
         playerBloodbar.fillAmount = palyerhealth / 10;
 
-        // Once health is below zero this branch runs again on every later frame, since nothing
-        // here brings health back up. Each pass starts another waitForLevelFailed coroutine.
-        if(palyerhealth < 0)
+        // Health below zero ends the level once: CamerarotateFunction, called below in this same
+        // frame, sets Dianimationplayonce to 2.
+        if(palyerhealth < 0 && Dianimationplayonce == 1)
         {
             StartCoroutine(waitForLevelFailed());
             LevelFailed = true;
         }
 
         // Both flags are cleared by waitForcameraRotateEnd after 3 seconds. Until then,
-        // CamerarotateFunction is called every frame and starts a new waitForcameraRotateEnd each
-        // time.
+        // CamerarotateFunction is called every frame; it starts waitForcameraRotateEnd once.
         if(LevelFailed == true || LevelComplete == true)
         {
             CamerarotateFunction();
@@ -238,9 +238,10 @@ public class GamePlay : MonoBehaviour {
         // stores 29 under "PPTwentyNine".
         if(Application.loadedLevel == 1)
         {
-            // Winning needs every target gone and health still above zero. Health is checked again
-            // here because the drain above may already have taken it below zero during this frame.
-            if(TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            // Winning needs every target gone, health still above zero and a level not yet ended.
+            // Health is checked again here because the drain above may already have taken it below
+            // zero during this frame.
+            if(TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
 
                 StartCoroutine(waitForLevelSuccessfull());
@@ -264,7 +265,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 2)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -280,7 +281,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 3)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -296,7 +297,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 4)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -314,7 +315,7 @@ public class GamePlay : MonoBehaviour {
 
         if (Application.loadedLevel == 5)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             { 
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -330,7 +331,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 6)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -346,7 +347,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 7)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -362,7 +363,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 8)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -379,7 +380,7 @@ public class GamePlay : MonoBehaviour {
 
         if (Application.loadedLevel == 9)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -395,7 +396,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 10)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -411,7 +412,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 11)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -427,7 +428,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 12)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 0 && Dianimationplayonce == 1)
             {
                 // Only scene 12 uses waitForLevelSuccessfull12, which shows CommingSoonPanel in
                 // place of the success panel and shows no interstitial.
@@ -449,7 +450,7 @@ public class GamePlay : MonoBehaviour {
         // These blocks run only for skin value 1, which keeps its own run of keys, 13 to 24.
         if (Application.loadedLevel == 1)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -467,7 +468,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 2)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -483,7 +484,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 3)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -499,7 +500,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 4)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -517,7 +518,7 @@ public class GamePlay : MonoBehaviour {
 
         if (Application.loadedLevel == 5)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -533,7 +534,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 6)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -549,7 +550,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 7)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -565,7 +566,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 8)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -582,7 +583,7 @@ public class GamePlay : MonoBehaviour {
 
         if (Application.loadedLevel == 9)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -598,7 +599,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 10)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -614,7 +615,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 11)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -630,7 +631,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 12)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 1 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull12());
 
@@ -652,7 +653,7 @@ public class GamePlay : MonoBehaviour {
         // These blocks run only for skin value 2, which keeps its own run of keys, 25 to 36.
         if (Application.loadedLevel == 1)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -671,7 +672,7 @@ public class GamePlay : MonoBehaviour {
 
         if (Application.loadedLevel == 2)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -687,7 +688,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 3)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -703,7 +704,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 4)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -721,7 +722,7 @@ public class GamePlay : MonoBehaviour {
 
         if (Application.loadedLevel == 5)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -737,7 +738,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 6)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -753,7 +754,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 7)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -769,7 +770,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 8)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -786,7 +787,7 @@ public class GamePlay : MonoBehaviour {
 
         if (Application.loadedLevel == 9)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -802,7 +803,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 10)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -818,7 +819,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 11)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -834,7 +835,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 12)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 2 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull12());
 
@@ -853,7 +854,7 @@ public class GamePlay : MonoBehaviour {
         // These blocks run only for skin value 3, which keeps its own run of keys, 37 to 48.
         if (Application.loadedLevel == 1)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -871,7 +872,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 2)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -887,7 +888,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 3)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -903,7 +904,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 4)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -921,7 +922,7 @@ public class GamePlay : MonoBehaviour {
 
         if (Application.loadedLevel == 5)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -937,7 +938,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 6)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -953,7 +954,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 7)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -969,7 +970,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 8)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -986,7 +987,7 @@ public class GamePlay : MonoBehaviour {
 
         if (Application.loadedLevel == 9)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -1002,7 +1003,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 10)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -1018,7 +1019,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 11)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull());
 
@@ -1034,7 +1035,7 @@ public class GamePlay : MonoBehaviour {
         }
         if (Application.loadedLevel == 12)
         {
-            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3)
+            if (TotalEnmyes <= 0 && palyerhealth > 0 && MainMenu.selectLiontexture == 3 && Dianimationplayonce == 1)
             {
                 StartCoroutine(waitForLevelSuccessfull12());
 
@@ -1051,12 +1052,13 @@ public class GamePlay : MonoBehaviour {
 
 
 
-        // ShowHintPanel stays true until waitforHintPanelShow finishes, so for about 4 seconds
-        // this starts a new coroutine on every frame. The first one to finish hides the panel.
+        // This runs on the first frame of the level; waitforHintPanelShow hides the panel 4
+        // seconds later.
         if (ShowHintPanel)
         {
             GameObject.Find("CloudeHintPanel").GetComponent<UIPanel>().alpha = 1;
             StartCoroutine(waitforHintPanelShow());
+            ShowHintPanel = false;
         }
 
     }
@@ -1074,25 +1076,24 @@ public class GamePlay : MonoBehaviour {
         ETJoyStick.GetComponent<ETCJoystick>().axisX.enable = false;
 
         // Update calls this every frame while a flag is set. Without this guard the Die clip would
-        // restart every frame and never finish.
+        // restart, and the end of the orbit be timed again, every frame.
         if(Dianimationplayonce == 1)
         {
             Lion.GetComponent<Animation>().Play(Die.name);
             Dianimationplayonce = 2;
+            StartCoroutine(waitForcameraRotateEnd());
         }
 
         // The joystick axes are turned off before the object is hidden so no input left over from
         // the last frame moves the lion.
         ETJoyStick.SetActive(false);
 
-        StartCoroutine(waitForcameraRotateEnd());
-
     }
 
     /// <summary>
     /// Stops the orbit after 3 seconds and clears both flags, which stops Update calling
-    /// CamerarotateFunction. The win and loss checks in Update can set the flags again on later
-    /// frames.
+    /// CamerarotateFunction. The win and loss checks in Update do not set them again, since the
+    /// level has ended.
     /// </summary>
     IEnumerator waitForcameraRotateEnd()
     {

@@ -12,13 +12,15 @@ public class LionControl : MonoBehaviour {
 
 	public GameObject JoyStick;
 
+	bool CatchTimersStarted;
+
 	void Start () {
 	
 	}
 	
 	void Update () {
 		// The flag stays true until waitforAttackAnimationPlay clears it two seconds later, so
-		// this block runs on every frame until then.
+		// this block runs on every frame until then; the timers start once a catch.
 		if (TargetScript.CaughtEnemy == true)
 		{
 			JoyStick.GetComponent<ETCJoystick>().axisY.enable = false;
@@ -26,10 +28,14 @@ public class LionControl : MonoBehaviour {
 	
 
 			gameObject.GetComponent<Animation>().Play (bite.name);
-			StartCoroutine (waitforAttackAnimationPlay ());
-			// Steering comes back 3.5 seconds after the catch, which is 1.5 seconds after the
-			// speed reset and idle animation at the two-second mark.
-			StartCoroutine (waitforJoyStickenable ());
+			if (!CatchTimersStarted)
+			{
+				CatchTimersStarted = true;
+				StartCoroutine (waitforAttackAnimationPlay ());
+				// Steering comes back 3.5 seconds after the catch, which is 1.5 seconds after the
+				// speed reset and idle animation at the two-second mark.
+				StartCoroutine (waitforJoyStickenable ());
+			}
 		}
 	}
 
@@ -85,6 +91,7 @@ public class LionControl : MonoBehaviour {
 		yield return new WaitForSeconds (2f);
 		JoyStickPressedEnd ();
 		TargetScript.CaughtEnemy = false;
+		CatchTimersStarted = false;
 	}
 
 	IEnumerator waitforJoyStickenable() {

@@ -22,11 +22,12 @@ public class TargetScript : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Only objects tagged Enemy react, and only to a collider tagged Player.
+	/// Only objects tagged Enemy react, and only to a collider tagged Player, once: the AI goes off
+	/// at the catch.
 	/// </summary>
 	void OnTriggerEnter(Collider mycollider)
 	{
-		if(this.gameObject.tag == "Enemy" && mycollider.gameObject.tag == "Player")
+		if(this.gameObject.tag == "Enemy" && mycollider.gameObject.tag == "Player" && RAINAIOwn.activeSelf)
 		{
 			RAINAIOwn.SetActive(false);
 			// The 1 s delay must outlast the 0.5 s coroutine, because destroying this object stops

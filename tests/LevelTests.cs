@@ -91,13 +91,13 @@ public class LevelTests : SceneTest {
 	[Fact]
 	public void CaughtTargetTurnsIntoARagdoll () {
 		LoadLevel(12);
-		Run("touch Lion Target3");
+		Run("touch Lion Target3", "touch Lion Target3");
 		Assert.False(Obj("Target3").transform.GetChild(0).gameObject.activeSelf);
 		Assert.Equal("9", Get<UILabel>("EnemiesLabel").text);
 		Run("wait 0.4");
 		Assert.Null(Obj("Ragdoll(Clone)"));
 		Run("wait 0.2");
-		Assert.NotNull(Obj("Ragdoll(Clone)"));
+		Assert.Single(Engine.Objects, go => go.name == "Ragdoll(Clone)");
 		Assert.NotNull(Obj("Target3"));
 		Run("wait 0.5");
 		Assert.Null(Obj("Target3"));
@@ -133,6 +133,10 @@ public class LevelTests : SceneTest {
 		Assert.False(JoyStick.axisX.enable || JoyStick.axisY.enable);
 		Run("wait 0.3");
 		Assert.True(JoyStick.axisX.enable && JoyStick.axisY.enable);
+		Run("touch Lion Target2", "wait 0.3");
+		Assert.True(TargetScript.CaughtEnemy);
+		Assert.Equal("bite", Clip);
+		Assert.False(JoyStick.axisX.enable || JoyStick.axisY.enable);
 	}
 
 	[Fact]
@@ -167,6 +171,9 @@ public class LevelTests : SceneTest {
 		Run("wait 3");
 		AssertFrozen("LaveledSuccess");
 		Assert.Contains("admob showinerstial", Output);
+		int pending = Coroutines;
+		Run("wait 1");
+		Assert.Equal(pending, Coroutines);
 		Run("send NGUICamera MainmenuButton", "wait 0.1");
 		Assert.False(Obj("LevelMarker27").activeSelf);
 	}
@@ -229,6 +236,10 @@ public class LevelTests : SceneTest {
 		Run("wait 3");
 		AssertFrozen("LaveledFailed");
 		Assert.Contains("admob showinerstial", Output);
+		int pending = Coroutines;
+		Run("wait 1");
+		Assert.False(Get<CAMRotateArroundLion>("LionMainCamera").enabled);
+		Assert.Equal(pending, Coroutines);
 	}
 
 	[Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -39,6 +40,11 @@ public abstract class SceneTest : IDisposable {
 	protected static void Run (params string[] lines) {
 		foreach (string line in lines)
 			Host.Run(line);
+	}
+
+	/// <summary>The coroutines that the engine holds; under a frozen screen their number stays put.</summary>
+	protected static int Coroutines {
+		get { return ((System.Collections.IList)typeof(Engine).GetField("routines", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Count; }
 	}
 
 	protected static GameObject Obj (string name) {
