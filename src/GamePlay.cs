@@ -8,8 +8,8 @@ using ChartboostSDK;
 public class GamePlay : MonoBehaviour {
 
 
-    public UnityEngine.Material LionforchangeTexture;
-    public UnityEngine.Texture[] Liontextures;
+    public Material LionforchangeTexture;
+    public Texture[] Liontextures;
 
 
     public GameObject ChildLion;
