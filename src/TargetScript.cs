@@ -4,8 +4,8 @@ using System.Collections;
 public class TargetScript : MonoBehaviour {
 
 	/// <summary>
-	/// This is shared by all instances and becomes true on the first catch. Nothing here sets it
-	/// back.
+	/// This is shared by all instances and becomes true on each catch; LionControl sets it back
+	/// two seconds later.
 	/// </summary>
 	public static bool CaughtEnemy;
 	public GameObject TargetRagdoll;
